@@ -98,6 +98,7 @@ namespace UnityEngine
                 MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
                 if (m == null || m.GetParameters().Length != (number.HasValue ? 1 : 0)) continue;
                 if (number.HasValue && control.GetComponent<UI.Slider>() is UI.Slider slider) slider.value = number.Value;
+                StartPending();
                 pressing = true;
                 object[] args = number.HasValue ? new[] { Convert.ChangeType(number.Value, m.GetParameters()[0].ParameterType) } : null;
                 try { m.Invoke(c, args); }
@@ -134,7 +135,7 @@ namespace UnityEngine
                 + "\t" + p.Key + "\t" + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
         }
 
-        // One frame: the tap, Starts, Updates, due invokes and coroutines, pending destroys, the
+        // One frame: Starts, the tap, Updates, due invokes and coroutines, pending destroys, the
         // visibility pass, then a pending scene load.
         public static void Step(float seconds)
         {
@@ -142,6 +143,7 @@ namespace UnityEngine
             Time.deltaTime = seconds * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += seconds;
+            StartPending();
             Input.down = tapAt.HasValue;
             if (tapAt.HasValue)
             {
@@ -150,10 +152,7 @@ namespace UnityEngine
                 RaycastHit2D hit = Physics2D.Raycast(Input.mousePosition, Vector2.zero);
                 if (hit) SendAll(hit.collider.gameObject, "OnMouseDown");
             }
-            List<MonoBehaviour> live = ActiveComponents<MonoBehaviour>().ToList();
-            foreach (MonoBehaviour b in live)
-                if (!b.started && Runs(b)) { b.started = true; Send(b, "Start"); }
-            foreach (MonoBehaviour b in live)
+            foreach (MonoBehaviour b in ActiveComponents<MonoBehaviour>().ToList())
                 if (b.started && Runs(b)) Send(b, "Update");
             RunInvokes();
             RunRoutines();
@@ -167,6 +166,13 @@ namespace UnityEngine
                 loading.isDone = true;
                 LoadScene(loading.scene);
             }
+        }
+
+        // Start runs before a behaviour's first Update, and before any input reaches it.
+        static void StartPending()
+        {
+            foreach (MonoBehaviour b in ActiveComponents<MonoBehaviour>().ToList())
+                if (!b.started && Runs(b)) { b.started = true; Send(b, "Start"); }
         }
 
         internal static AsyncOperation LoadAsync(string name, float progress)
@@ -252,7 +258,7 @@ namespace UnityEngine
         {
             for (Type t = source.GetType(); t != typeof(Component) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && !f.IsInitOnly && Serializable(f.FieldType))
+                    if ((f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && Serializable(f.FieldType))
                         f.SetValue(target, CopyValue(f.GetValue(source), map));
         }
 
@@ -260,7 +266,7 @@ namespace UnityEngine
         {
             if (t.IsArray) return Serializable(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Serializable(t.GetGenericArguments()[0]);
-            return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsSerializable && t.Namespace == null);
+            return t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsDefined(typeof(SerializableAttribute)) && t.Namespace == null);
         }
 
         static object CopyValue(object value, Dictionary<Object, Object> map)

@@ -1,0 +1,93 @@
+// The engine's part of the game, played from standard input, one command a line:
+//   tap NAME                  the player touches the world object NAME ("parent/child" where names repeat)
+//   press NAME METHOD [NUMBER] the UI control NAME calls METHOD of one of its components (NUMBER: a slider's value)
+//   wait SECONDS              time passes
+//   load SCENE                goes to SCENE through the loading screen
+//   show [NAME]               the active objects (under NAME) with their texts, slider values and sprites
+//   quit                      saves the progress to playerprefs.txt, which the next start loads
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+    const string Prefs = "playerprefs.txt";
+
+    public static void Main()
+    {
+        Console.OutputEncoding = Encoding.UTF8;
+        Console.InputEncoding = Encoding.UTF8;
+        Scenes.Register();
+        Host.LoadPrefs(Prefs);
+        Host.LoadScene(Scenes.Menu);
+        string line;
+        while ((line = Console.ReadLine()) != null && Run(line)) { }
+        Host.SavePrefs(Prefs);
+    }
+
+    // Plays one command; false on quit.
+    public static bool Run(string line)
+    {
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return true;
+        string rest = string.Join(" ", words.Skip(1));
+        switch (words[0])
+        {
+            case "tap":
+                GameObject target = Host.Find(rest);
+                if (target == null) Console.WriteLine("nothing named " + rest);
+                else Host.Tap(target);
+                break;
+            case "press":
+                Press(words);
+                break;
+            case "wait":
+                Host.Run(float.Parse(rest, CultureInfo.InvariantCulture));
+                break;
+            case "load":
+                jinDu.loadingname = rest;
+                Host.LoadScene(Scenes.Loading);
+                for (int i = 0; i < 30 && Host.Scene == Scenes.Loading; i++) Host.Step(Host.Frame);
+                break;
+            case "show":
+                Show(rest);
+                break;
+            case "quit":
+                return false;
+            default:
+                Console.WriteLine("unknown command " + words[0]);
+                break;
+        }
+        return true;
+    }
+
+    static void Press(string[] words)
+    {
+        bool hasNumber = float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out float number);
+        int methodAt = words.Length - (hasNumber ? 2 : 1);
+        string name = string.Join(" ", words.Skip(1).Take(methodAt - 1));
+        GameObject control = methodAt > 1 ? Host.Find(name) : null;
+        if (control == null) Console.WriteLine("nothing named " + name);
+        else if (!Host.Press(control, words[methodAt], hasNumber ? number : (float?)null))
+            Console.WriteLine(name + " has no method " + words[methodAt]);
+    }
+
+    static void Show(string under)
+    {
+        foreach (GameObject go in Host.Objects)
+        {
+            string path = Path(go.transform);
+            if (under.Length > 0 && !("/" + path + "/").Contains("/" + under + "/")) continue;
+            Text text = go.GetComponent<Text>();
+            Slider slider = go.GetComponent<Slider>();
+            Image image = go.GetComponent<Image>();
+            Console.WriteLine(path + (text != null ? " \"" + text.text + "\"" : "") + (slider != null ? " " + slider.value.ToString("0.##") : "")
+                + (image != null && image.sprite != null ? " [" + image.sprite.name + "]" : ""));
+        }
+    }
+
+    static string Path(Transform t) { return t.parent is null ? t.name : Path(t.parent) + "/" + t.name; }
+}
