@@ -18,10 +18,10 @@ public class enemySpawn : MonoBehaviour {
     // Use this for initialization
     void Start () {
         ins = this;
-        StartCoroutine(spawnenemy());
-        // Runs in the same frame as the coroutine, before its first wait, so each wave's count is
-        // already bb when its spawn loop checks the count.
+        // Runs before the coroutine, which goes up to its first wait at once, so each wave's count
+        // is already bb when its spawn loop checks the count.
         count_m();
+        StartCoroutine(spawnenemy());
     }
 
     IEnumerator spawnenemy()
