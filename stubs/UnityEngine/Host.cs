@@ -48,10 +48,12 @@ namespace UnityEngine
         // An asset outside the scene: never updated, hit or shown, only instantiated.
         public static GameObject Prefab(string name) { return new GameObject(name) { prefab = true }; }
 
-        // Starts afresh for a test: empty preferences, normal time, no lines, a fixed random sequence.
+        // Starts afresh for a test: empty preferences, the clock at 0 running at normal speed, no
+        // lines, a fixed random sequence.
         public static void Reset()
         {
             PlayerPrefs.DeleteAll();
+            Time.time = Time.realtimeSinceStartup = 0;
             Time.timeScale = 1;
             Lines.Clear();
             Errors.Clear();
@@ -156,8 +158,12 @@ namespace UnityEngine
                 if (b.started && Runs(b)) Send(b, "Update");
             RunInvokes();
             RunRoutines();
-            foreach (KeyValuePair<GameObject, float> d in destroys.ToList())
-                if (d.Value <= Time.time) { destroys.Remove(d.Key); DestroyNow(d.Key); }
+            while (destroys.Any(d => d.Value <= Time.time))
+                foreach (KeyValuePair<GameObject, float> d in destroys.Where(d => d.Value <= Time.time).ToList())
+                {
+                    destroys.Remove(d.Key);
+                    DestroyNow(d.Key);
+                }
             Visibility();
             Input.down = false;
             pressing = false;
