@@ -45,7 +45,8 @@ public static class Program
                 Press(words);
                 break;
             case "wait":
-                Host.Run(float.Parse(rest, CultureInfo.InvariantCulture));
+                if (float.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) Host.Run(seconds);
+                else Console.WriteLine("wait takes seconds");
                 break;
             case "load":
                 jinDu.loadingname = rest;

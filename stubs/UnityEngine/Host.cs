@@ -62,6 +62,11 @@ namespace UnityEngine
 
         public static void LoadScene(string name)
         {
+            if (!scenes.ContainsKey(name))
+            {
+                Say("Scene '" + name + "' couldn't be loaded: no such scene.");
+                return;
+            }
             foreach (GameObject go in objects.ToList())
                 if (go.transform.parent is null) DestroyNow(go);
             objects.Clear();
@@ -170,7 +175,9 @@ namespace UnityEngine
             if (loading != null && (loading.progress = Math.Min(1, loading.progress + 0.25f)) >= 1)
             {
                 loading.isDone = true;
-                LoadScene(loading.scene);
+                string next = loading.scene;
+                loading = null;
+                LoadScene(next);
             }
         }
 
