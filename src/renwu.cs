@@ -73,7 +73,6 @@ public class renwu : MonoBehaviour {
     void zouLe() {
         Destroy(obj);
         Destroy(caidanObj);
-        obj = null;
         timer = 0;
         dianji.ins.peoples++;
         dianji.ins.people_m();
