@@ -49,12 +49,12 @@ public class paodan : MonoBehaviour
             zengSong = PlayerPrefs.GetInt("zengSongsave");
 
         }
-        // A one-time gift of 100 coins; "zengSongsave" is set to 1 afterwards so later starts skip
-        // it. This coin total is only written to "moneysave" on the next shot, so the gift is not
-        // stored until then.
+        // A one-time gift of 100 coins, saved at once; "zengSongsave" is set to 1 afterwards so
+        // later starts skip it.
         if (zengSong != 1)
         {
             coin += 100;
+            PlayerPrefs.SetInt("moneysave", coin);
             zengSong = 1;
             PlayerPrefs.SetInt("zengSongsave", zengSong);
         }

@@ -63,7 +63,7 @@ public class store : MonoBehaviour
 
     //兑换方式1
     public void mofashiExchange1() {
-        if(gameManager.zuanshi >= 20) {
+        if(PlayerPrefs.GetInt("ZhuanSisave") >= 20) {
             gameManager.ins.changezuanshi(-20);
             gameManager.ins.changemoney(2000);
             audiosoure.PlayOneShot(anniu);
@@ -77,7 +77,7 @@ public class store : MonoBehaviour
     }
     //兑换方式2
     public void mofashiExchange2() {
-        if (gameManager.zuanshi >= 50) {
+        if (PlayerPrefs.GetInt("ZhuanSisave") >= 50) {
             gameManager.ins.changezuanshi(-50);
             gameManager.ins.changemoney(5000);
             audiosoure.PlayOneShot(anniu);
@@ -91,7 +91,7 @@ public class store : MonoBehaviour
     }
     //兑换方式3
     public void mofashiExchange3() {
-        if (gameManager.zuanshi >= 200) {
+        if (PlayerPrefs.GetInt("ZhuanSisave") >= 200) {
             gameManager.ins.changezuanshi(-200);
             gameManager.ins.changemoney(20000);
             audiosoure.PlayOneShot(anniu);
@@ -106,7 +106,7 @@ public class store : MonoBehaviour
     }
     //兑换方式4
     public void mofashiExchange4() {
-        if (gameManager.zuanshi >= 500) {
+        if (PlayerPrefs.GetInt("ZhuanSisave") >= 500) {
             gameManager.ins.changezuanshi(-500);
             gameManager.ins.changemoney(50000);
             audiosoure.PlayOneShot(anniu);
@@ -121,7 +121,7 @@ public class store : MonoBehaviour
     }
     //兑换方式5
     public void mofashiExchange5() {
-        if (gameManager.zuanshi >= 1000) {
+        if (PlayerPrefs.GetInt("ZhuanSisave") >= 1000) {
             gameManager.ins.changezuanshi(-1000);
             gameManager.ins.changemoney(100000);
             audiosoure.PlayOneShot(anniu);
@@ -135,7 +135,7 @@ public class store : MonoBehaviour
     }
     //兑换方式6
     public void mofashiExchange6() {
-        if (gameManager.zuanshi >= 3000) {
+        if (PlayerPrefs.GetInt("ZhuanSisave") >= 3000) {
             gameManager.ins.changezuanshi(-3000);
             gameManager.ins.changemoney(300000);
             audiosoure.PlayOneShot(anniu);

@@ -1204,10 +1204,10 @@ public class upgrade : MonoBehaviour {
             return;
         } 
 
-        // Charges 1000 coins and 5 gems for kaoLu's second and last level.
+        // Charges 1500 coins and 5 gems for kaoLu's second and last level.
         if (kaoLu_cisu == 1) {//升级2
-            if (totalMoney >= 1000 & ZhuanSi >= 5) {
-                money_g (-1000);
+            if (totalMoney >= 1500 & ZhuanSi >= 5) {
+                money_g (-1500);
                 zhuanSi_g (-5);
                 kaoLuZuoCi = 4;
                 PlayerPrefs.SetInt ("kaoLuZuoCisave", kaoLuZuoCi);
@@ -1267,9 +1267,9 @@ public class upgrade : MonoBehaviour {
             return;
         }
         if (heZi_cisu == 1) {//升级2
-            // Charges 1200 coins and 5 gems.
-            if (totalMoney >= 1200 & ZhuanSi >= 5) {
-                money_g (-1200);
+            // Charges 1500 coins and 5 gems.
+            if (totalMoney >= 1500 & ZhuanSi >= 5) {
+                money_g (-1500);
                 zhuanSi_g (-5);
                 heZiZuoCi = 4;
                 PlayerPrefs.SetInt ("heZiZuoCisave", heZiZuoCi);

@@ -45,6 +45,49 @@ public class RuleTests : Play
     }
 
     [Fact]
+    public void TheSecondOvenAndBoxLevelsChargeWhatTheirButtonsShow()
+    {
+        PlayerPrefs.SetInt("moneysave", 2900);
+        PlayerPrefs.SetInt("ZhuanSisave", 10);
+        PlayerPrefs.SetInt("kaoLu_cisusave", 1);
+        PlayerPrefs.SetInt("heZi_cisusave", 1);
+        Load(Scenes.Map);
+        Assert.Equal(("1500", "1500"), (Text("upgrade/kaoLuButtonCoinText"), Text("upgrade/heZiButtonCoinText")));
+        Do("press upgrade kaoLuUp");
+        Assert.Equal(1400, Int("moneysave"));
+        Do("press upgrade heZiUp");
+        Assert.True(Shown("upgrade/inMallCaiDan"));
+        Assert.Equal(1, Int("heZi_cisusave"));
+        PlayerPrefs.SetInt("moneysave", 1500);
+        Do("press upgrade heZiUp");
+        Assert.Equal((0, 2), (Int("moneysave"), Int("heZi_cisusave")));
+    }
+
+    [Fact]
+    public void AnExchangeChecksTheGemsTheUpgradesLeft()
+    {
+        PlayerPrefs.SetInt("moneysave", 1600);
+        PlayerPrefs.SetInt("ZhuanSisave", 25);
+        Load(Scenes.Map);
+        Do("press upgrade kaoLuUp", "press upgrade heZiUp", "press gameManager ActiveStore", "wait 0.1", "press store mofashiExchange1");
+        Assert.True(Shown("store/notEnough"));
+        Assert.Equal((17, 0), (Int("ZhuanSisave"), Int("moneysave")));
+    }
+
+    [Fact]
+    public void TheCannonsGiftIsSavedWhenGiven()
+    {
+        PlayerPrefs.SetString("引导结束", "引导结束");
+        PlayerPrefs.SetInt("moneysave", 50);
+        dianji.g = 25;
+        Load(Scenes.Level);
+        Assert.Equal("150", Text("炮弹/coinsutext"));
+        Assert.Equal(150, Int("moneysave"));
+        Load(Scenes.Level);
+        Assert.Equal("150", Text("炮弹/coinsutext"));
+    }
+
+    [Fact]
     public void OnlyATestsOwnCallMakesTheStorePay()
     {
         Load(Scenes.Map);
