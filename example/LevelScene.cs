@@ -149,8 +149,8 @@ public static partial class Scenes
         b.baozha = Host.Prefab("爆炸");
         b.enemySpawnObj = Obj("enemySpawn", -8, 6, null, false);
         enemySpawn spawn = b.enemySpawnObj.AddComponent<enemySpawn>();
-        spawn.waves_m = new wave[5];
-        for (int i = 0; i < 5; i++) spawn.waves_m[i] = new wave { enemyPrefab = goose, rate = 1 };
+        spawn.waves_m = new wave[20];
+        for (int i = 0; i < spawn.waves_m.Length; i++) spawn.waves_m[i] = new wave { enemyPrefab = goose, rate = 1 };
         Fill(b);
         b.paokou.AddComponent<Animator>();
     }

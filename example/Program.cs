@@ -1,9 +1,11 @@
 // The engine's part of the game, played from standard input, one command a line:
 //   tap NAME                  the player touches the world object NAME ("parent/child" where names repeat)
-//   press NAME METHOD [NUMBER] the UI control NAME calls METHOD of one of its components (NUMBER: a slider's value)
+//   press NAME METHOD [NUMBER] the UI control NAME calls METHOD of one of its components, else of its nearest
+//                             parent's (NUMBER: the control's slider value)
 //   wait SECONDS              time passes
-//   load SCENE                goes to SCENE through the loading screen
-//   show [NAME]               the active objects (under NAME) with their texts, slider values and sprites
+//   load SCENE                opens the loading screen, which loads SCENE as time passes
+//   show [NAME]               the active objects (under NAME) with their texts, slider values, sprites,
+//                             volumes, turns and fades
 //   quit                      saves the progress to playerprefs.txt, which the next start loads
 using System;
 using System.Globalization;
@@ -51,7 +53,7 @@ public static class Program
             case "load":
                 jinDu.loadingname = rest;
                 Host.LoadScene(Scenes.Loading);
-                for (int i = 0; i < 30 && Host.Scene == Scenes.Loading; i++) Host.Step(Host.Frame);
+                Host.Step(Host.Frame);
                 break;
             case "show":
                 Show(rest);
@@ -71,9 +73,12 @@ public static class Program
         int methodAt = words.Length - (hasNumber ? 2 : 1);
         string name = string.Join(" ", words.Skip(1).Take(methodAt - 1));
         GameObject control = methodAt > 1 ? Host.Find(name) : null;
-        if (control == null) Console.WriteLine("nothing named " + name);
-        else if (!Host.Press(control, words[methodAt], hasNumber ? number : (float?)null))
-            Console.WriteLine(name + " has no method " + words[methodAt]);
+        if (control == null) { Console.WriteLine("nothing named " + name); return; }
+        if (hasNumber && control.GetComponent<Slider>() is Slider slider) slider.value = number;
+        // The control's own method, else the handler it is wired to on the nearest parent.
+        Transform handler = control.transform;
+        while (handler != null && !Host.Press(handler.gameObject, words[methodAt], hasNumber ? number : (float?)null)) handler = handler.parent;
+        if (handler == null) Console.WriteLine(name + " has no method " + words[methodAt]);
     }
 
     static void Show(string under)
@@ -85,8 +90,12 @@ public static class Program
             Text text = go.GetComponent<Text>();
             Slider slider = go.GetComponent<Slider>();
             Image image = go.GetComponent<Image>();
+            AudioSource audio = go.GetComponent<AudioSource>();
+            float turn = go.transform.rotation.eulerAngles.z;
             Console.WriteLine(path + (text != null ? " \"" + text.text + "\"" : "") + (slider != null ? " " + slider.value.ToString("0.##") : "")
-                + (image != null && image.sprite != null ? " [" + image.sprite.name + "]" : ""));
+                + (image != null && image.sprite != null ? " [" + image.sprite.name + "]" : "")
+                + (audio != null ? " volume " + audio.volume.ToString("0.##") : "") + (turn != 0 ? " rotation " + turn.ToString("0.##") : "")
+                + (image != null && image.color.a < 1 ? " alpha " + image.color.a.ToString("0.##") : ""));
         }
     }
 

@@ -173,9 +173,7 @@ public class MapTests : Play
     [Fact]
     public void TheLoadingScreenFillsWhileTheSceneLoads()
     {
-        jinDu.loadingname = Scenes.Map;
-        Load(Scenes.Loading);
-        Host.Step(Host.Frame);
+        Do("load " + Scenes.Map, "wait 0.03");
         Assert.Equal("Loading:25%", Text("jinDu/jindu"));
         Assert.Equal(0.25f, Obj("jinDu/slider").GetComponent<Slider>().value);
         Do("wait 0.1");

@@ -23,7 +23,8 @@ public class MenuTests : Play
     public void VolumeIsSavedAndHeardOnTheNextLoad()
     {
         Load(Scenes.Menu);
-        Do("press Set_Volume ChangeVolume 0.3", "press Set_Volume ChangeButtonVolume 0.6");
+        Do("press Set_Volume/slider_bg ChangeVolume 0.3", "press Set_Volume/slider_button ChangeButtonVolume 0.6");
+        Assert.Equal(0.3f, Obj("Set_Volume/slider_bg").GetComponent<Slider>().value);
         Assert.Equal(0.3f, PlayerPrefs.GetFloat("BG_volumesave"));
         Assert.Equal(0.6f, PlayerPrefs.GetFloat("Button_volumesave"));
         Set_Volume.BG_volume = Set_Volume.Button_volume = 1;
