@@ -96,7 +96,7 @@ namespace UnityEngine
 
         public static void Tap(GameObject target) { Tap(target.transform.position); }
 
-        // A UI control calls a public method of one of its components, with a slider's value where
+        // A UI control calls a public method of one of its components, with the slider value where
         // NUMBER is given; the pointer is over the UI for that frame. False when no such method.
         public static bool Press(GameObject control, string method, float? number = null)
         {
@@ -104,7 +104,6 @@ namespace UnityEngine
             {
                 MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
                 if (m == null || m.GetParameters().Length != (number.HasValue ? 1 : 0)) continue;
-                if (number.HasValue && control.GetComponent<UI.Slider>() is UI.Slider slider) slider.value = number.Value;
                 StartPending();
                 pressing = true;
                 object[] args = number.HasValue ? new[] { Convert.ChangeType(number.Value, m.GetParameters()[0].ParameterType) } : null;
