@@ -77,8 +77,10 @@ public static class Program
         if (hasNumber && control.GetComponent<Slider>() is Slider slider) slider.value = number;
         // The control's own method, else the handler it is wired to on the nearest parent.
         Transform handler = control.transform;
-        while (handler != null && !Host.Press(handler.gameObject, words[methodAt], hasNumber ? number : (float?)null)) handler = handler.parent;
-        if (handler == null) Console.WriteLine(name + " has no method " + words[methodAt]);
+        // A handler that loads a scene destroys the control, so what Host.Press returned decides.
+        bool pressed = false;
+        while (handler != null && !(pressed = Host.Press(handler.gameObject, words[methodAt], hasNumber ? number : (float?)null))) handler = handler.parent;
+        if (!pressed) Console.WriteLine(name + " has no method " + words[methodAt]);
     }
 
     static void Show(string under)

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -246,8 +248,13 @@ public class LevelTests : Play
         Do("press zhanting jixu");
         Assert.Equal(1, Time.timeScale);
         Assert.False(Shown("zhanting/zhantingcaidan"));
+        var output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
         Do("press zhanting fanhui", "wait 0.1");
+        Console.SetOut(console);
         Assert.Equal(Scenes.Map, Host.Scene);
+        Assert.DoesNotContain("has no method", output.ToString());
     }
 
     [Fact]
