@@ -248,7 +248,7 @@ public class LevelTests : Play
         Do("press zhanting jixu");
         Assert.Equal(1, Time.timeScale);
         Assert.False(Shown("zhanting/zhantingcaidan"));
-        var output = new StringWriter();
+        StringWriter output = new StringWriter();
         TextWriter console = Console.Out;
         Console.SetOut(output);
         Do("press zhanting fanhui", "wait 0.1");
