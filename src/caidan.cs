@@ -115,7 +115,7 @@ public class caidan : MonoBehaviour
         switch (A)
         {
             case 0:
-                GameObject.Instantiate(CaiPrefab7, CaiPosition1.position, this.transform.rotation);
+                GameObject.Instantiate(CaiPrefab7, CaiPosition1.position, this.transform.rotation).transform.parent = this.transform;
                 break;
             case 1:
                 CaiObj1 = GameObject.Instantiate(CaiPrefab6, CaiPosition1.position, this.transform.rotation);
@@ -176,7 +176,7 @@ public class caidan : MonoBehaviour
         switch (C)
         {
             case 0:
-                GameObject.Instantiate(CaiPrefab7, CaiPosition3.position, this.transform.rotation);
+                GameObject.Instantiate(CaiPrefab7, CaiPosition3.position, this.transform.rotation).transform.parent = this.transform;
                 break;
             case 1:
                 CaiObj3 = GameObject.Instantiate(CaiPrefab6, CaiPosition3.position, this.transform.rotation);
@@ -203,8 +203,8 @@ public class caidan : MonoBehaviour
                 dianji.ins.CaiBrownDreads_jialiao.Add(CaiObj3);
                 break;
         }
-        // Dishes are parented only after all three slots are filled. A slot that was never
-        // assigned stays null and is skipped.
+        // Dishes are parented only after all three slots are filled; a blank was parented when
+        // made. A slot that was never assigned stays null and is skipped.
         if (CaiObj1 != null)
         {
             CaiObj1.transform.parent = this.transform;

@@ -540,10 +540,7 @@ public class dianji : MonoBehaviour {
 
     void Update() {
         // Taps that land on UI are ignored, so buttons never also trigger things in the world.
-        if (UIpingbi.ins.IsPointerOverUIObject()) {
-            return;
-        }
-        if (Input.GetMouseButtonDown(0)) {
+        if (Input.GetMouseButtonDown(0) & !UIpingbi.ins.IsPointerOverUIObject()) {
             // A ray with zero direction works as a point test under the cursor.
             RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
             if (hit) {

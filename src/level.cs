@@ -235,9 +235,9 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		// Tiers 11 to 16 depend only on pass_max2. From lv 11 with pass_max2 at 40, all six fire:
-		// lv 17, 8000 coins, 26 gems. At lv 17 or above no block applies.
-		if (pass_max2 >= 5 & lv<=11) {
+		// Tiers 11 to 16 depend only on pass_max2 and start at lv 11. From lv 11 with pass_max2 at
+		// 40, all six fire: lv 17, 8000 coins, 26 gems. At lv 17 or above no block applies.
+		if (pass_max2 >= 5 & lv==11) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 
@@ -256,7 +256,7 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		if (pass_max2 >= 10 & lv<=12) {
+		if (pass_max2 >= 10 & lv==12) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 
@@ -275,7 +275,7 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		if (pass_max2 >= 15 & lv<=13) {
+		if (pass_max2 >= 15 & lv==13) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 
@@ -294,7 +294,7 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		if (pass_max2 >= 20 & lv<=14) {
+		if (pass_max2 >= 20 & lv==14) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 
@@ -313,7 +313,7 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		if (pass_max2 >= 30 & lv<=15) {
+		if (pass_max2 >= 30 & lv==15) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 
@@ -332,7 +332,7 @@ public class level : MonoBehaviour {
 			jiangliCoinText.text = jiangliCoin.ToString ();
 			jiangliZuansiText.text = jiangliZuansi.ToString ();
 		}
-		if (pass_max2 >= 40 & lv<=16) {
+		if (pass_max2 >= 40 & lv==16) {
 			lv++;
 			PlayerPrefs.SetInt ("lvsave", lv);
 

@@ -405,13 +405,10 @@ public class manXin : MonoBehaviour
 			this.star2 = 300;
 			this.star3 = 350;
 		}
-		// Here star2 equals star3, so no score satisfies both ">= star2" and "< star3". Levels 10
-		// to 15 therefore go straight from the first band to the third, and focus2 can only appear
-		// if a saved "bN_save" value already exists.
 		if (num > 9 & num <= 15)
 		{
 			this.star2 = 300;
-			this.star3 = 300;
+			this.star3 = 400;
 		}
 		if (num > 15 & num <= 20)
 		{

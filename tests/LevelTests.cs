@@ -117,6 +117,9 @@ public class LevelTests : Play
         OpenLevel(6);
         Assert.True(Shown("Main Camera2/TimerUI"));
         Assert.Equal("89", Text("Main Camera2/timertext"));
+        float left = dianji.timer;
+        Do("press Main Camera2 anNiuSOund");
+        Assert.Equal(left - Host.Frame, dianji.timer, 3);
         dianji.mubiaoMoney = 0;
         Do("wait 90");
         Assert.True(Shown("Main Camera2/wincaidan"));

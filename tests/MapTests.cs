@@ -36,12 +36,17 @@ public class MapTests : Play
         Assert.Equal("focus2", Sprite("星级2/1"));
         Assert.Equal("focus1", Sprite("星级2/2"));
         Assert.Equal(1, Int("a2_save2"));
+        PlayerPrefs.SetInt("passMax_m", 13);
+        PlayerPrefs.SetInt("money12", 350);
+        Load(Scenes.Map);
+        Assert.Equal("focus2", Sprite("星级/12"));
     }
 
     [Fact]
     public void ExperienceRaisesThePlayerLevelAndPaysEachTier()
     {
         PlayerPrefs.SetInt("jinYanSave", 700);
+        PlayerPrefs.SetInt("passMax_m2", 5);
         dianji.g = 6;
         Load(Scenes.Map);
         Assert.Equal(3, Int("lvsave"));

@@ -152,6 +152,7 @@ public class RuleTests : Play
         Assert.Equal(2, Host.Lines.FindAll(l => l == "顾客(Clone) animates 离开").Count);
         Assert.Equal("18", Text("Main Camera2/peoplestext"));
         Assert.Equal(0, Money());
+        Assert.Equal(2 * Count("菜单框(Clone)"), Count("空白(Clone)"));
     }
 
     [Fact]
