@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Item gallery button; its GameObject name, "1" to "10", picks which large picture under
@@ -29,11 +28,6 @@ public class beibao : MonoBehaviour
     public  GameObject paoObj;
 
     public GameObject xingXiDaTu;
-
-    /// <summary>
-    /// Not referenced by the shown code.
-    /// </summary>
-    static Dictionary<string, int> ai;
 
     // Use this for initialization
     void Start ()

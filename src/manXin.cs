@@ -384,44 +384,44 @@ public class manXin : MonoBehaviour
 	{
 		// int.Parse throws a FormatException if the object name is not a plain integer. Renaming a
 		// badge object in the scene breaks it.
-		int num = int.Parse(base.gameObject.name);
+		int levelNum = int.Parse(base.gameObject.name);
 		// Every level shares the same first threshold. Only the second and third thresholds vary
 		// by level group.
 		this.star1 = dianji.mubiaoMoney;
 		// These ranges are checked in order, and each level number falls into exactly one of them.
 		// Numbers 0 and below also land here.
-		if (num <= 2)
+		if (levelNum <= 2)
 		{
 			this.star2 = 40;
 			this.star3 = 100;
 		}
-		if (num > 2 & num <= 5)
+		if (levelNum > 2 & levelNum <= 5)
 		{
 			this.star2 = 200;
 			this.star3 = 330;
 		}
-		if (num > 5 & num <= 9)
+		if (levelNum > 5 & levelNum <= 9)
 		{
 			this.star2 = 300;
 			this.star3 = 350;
 		}
-		if (num > 9 & num <= 15)
+		if (levelNum > 9 & levelNum <= 15)
 		{
 			this.star2 = 300;
 			this.star3 = 400;
 		}
-		if (num > 15 & num <= 20)
+		if (levelNum > 15 & levelNum <= 20)
 		{
 			this.star2 = 500;
 			this.star3 = 600;
 		}
-		if (num > 20 & num <= 29)
+		if (levelNum > 20 & levelNum <= 29)
 		{
 			this.star2 = 600;
 			this.star3 = 700;
 		}
 		// Covers levels 30 to 40 and any higher number.
-		if (num > 29)
+		if (levelNum > 29)
 		{
 			this.star2 = 700;
 			this.star3 = 800;
@@ -595,7 +595,7 @@ public class manXin : MonoBehaviour
 		}
 		// Equal counts as locked. For example, with pass_max = 5, levels 1 to 4 are open, and 5
 		// and above keep whatever sprite the scene assigned.
-		if (num >= this.pass_max)
+		if (levelNum >= this.pass_max)
 		{
 			this.isopen = false;
 		}
@@ -603,11 +603,10 @@ public class manXin : MonoBehaviour
 		{
 			this.isopen = true;
 		}
-		string name = base.gameObject.name;
 		// The switch matches the exact name string, so names like "01" parse as level 1 above but
 		// reach no case here and update nothing. Each case returns early when locked, so no
 		// counter is touched on locked levels.
-		switch (name)
+		switch (base.gameObject.name)
 		{
 		case "1":
 			if (!this.isopen)

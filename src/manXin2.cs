@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -185,61 +183,59 @@ public class manXin2 : MonoBehaviour
 	private int b40;
 	private int c40;
 
-	private static Dictionary<string, int> am;
-
 	private void Start()
 	{
 		// The object's name is the level number, so each button must be named with a plain
 		// integer; int.Parse throws a FormatException on any other name and the rest of Start does
 		// not run.
-		int num = int.Parse(base.gameObject.name);
+		int levelNum = int.Parse(base.gameObject.name);
 		// The one-star threshold is shared by every level and read from dianji.mubiaoMoney when
 		// Start runs; only the two- and three-star thresholds depend on the level number.
 		this.star1 = dianji.mubiaoMoney;
 		// The bands below are inclusive at the top and exclusive at the bottom: 2 falls here, 3
 		// falls in the next band. A zero or negative name also lands here.
-		if (num <= 2)
+		if (levelNum <= 2)
 		{
 			this.star2 = 1200;
 			this.star3 = 1300;
 		}
 		// Non-short-circuit & is used throughout, but both sides are plain comparisons with no
 		// side effects, so the result equals &&.
-		if (num > 2 & num <= 5)
+		if (levelNum > 2 & levelNum <= 5)
 		{
 			this.star2 = 1800;
 			this.star3 = 1900;
 		}
-		if (num > 5 & num <= 9)
+		if (levelNum > 5 & levelNum <= 9)
 		{
 			this.star2 = 1900;
 			this.star3 = 2000;
 		}
-		if (num > 9 & num <= 15)
+		if (levelNum > 9 & levelNum <= 15)
 		{
 			this.star2 = 2000;
 			this.star3 = 2100;
 		}
-		if (num > 15 & num <= 20)
+		if (levelNum > 15 & levelNum <= 20)
 		{
 			this.star2 = 2100;
 			this.star3 = 2200;
 		}
 		// Example: level 25 gets star2 = 2300 and star3 = 2500, so a saved best of 2400 counts
 		// toward two stars and 2500 or more toward three.
-		if (num > 20 & num <= 29)
+		if (levelNum > 20 & levelNum <= 29)
 		{
 			this.star2 = 2300;
 			this.star3 = 2500;
 		}
-		if (num > 29 & num <= 39)
+		if (levelNum > 29 & levelNum <= 39)
 		{
 			this.star2 = 2400;
 			this.star3 = 2600;
 		}
 		// Any name above 39 lands here, but the switch below only handles names up to "40", so a
 		// button named "41" gets these thresholds and no star update.
-		if (num > 39)
+		if (levelNum > 39)
 		{
 			this.star2 = 4100;
 			this.star3 = 4300;
@@ -414,7 +410,7 @@ public class manXin2 : MonoBehaviour
 		}
 		// A level is open only when its number is strictly below pass_max. Example: pass_max = 5
 		// opens levels 1 to 4; level 5 stays locked.
-		if (num >= this.pass_max)
+		if (levelNum >= this.pass_max)
 		{
 			this.isopen = false;
 		}
@@ -424,8 +420,7 @@ public class manXin2 : MonoBehaviour
 		}
 		// The switch matches the raw name string, not the parsed number, so a name such as "07"
 		// parses to 7 for the thresholds but matches no case here.
-		string name;
-		switch (name = base.gameObject.name)
+		switch (base.gameObject.name)
 		{
 		// Each case runs the star check only for an open level; locked levels keep whatever sprite
 		// the Image already had.
