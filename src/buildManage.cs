@@ -58,7 +58,6 @@ public class buildManage : MonoBehaviour {
         timer += Time.deltaTime;
         if (Input.GetMouseButtonDown(0))
         {
-            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             // Point cast with a zero direction: it hits whichever 2D collider lies under the
             // tapped world point.
             if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero))

@@ -473,7 +473,7 @@ public class dianji : MonoBehaviour {
 
     public void xuetiao(int health2) {
 
-        slider_m.value = (float)health2 / (float)mubiaoMoney;
+        slider_m.value = (float)health2 / mubiaoMoney;
     }
 
     public void Mallopen() {

@@ -89,7 +89,6 @@ public class guide : MonoBehaviour {
             }
 
             if (Input.GetMouseButtonDown(0)) {
-                Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
                 if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero)) {
                     RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
                     if(hit.collider.gameObject.name == "meatSpwan" && !bool1){

@@ -69,7 +69,6 @@ public class guide2 : MonoBehaviour {
         //糖果引导
         if(dianji.g >= 15 & tanguoguide != "糖果引导结束") {
             if (Input.GetMouseButtonDown(0)) {
-                Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
                 if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero)) {
                     RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
                     if(hit.collider.gameObject.name == "糖果触发透明图片") {
@@ -90,7 +89,6 @@ public class guide2 : MonoBehaviour {
                 paodanbool = true;
             }
             if (Input.GetMouseButtonDown(0)) {
-                Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
                 if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero)) {
                     RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
                     if(hit.collider.gameObject.name == "炮弹" & paodanbool) {

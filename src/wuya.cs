@@ -115,7 +115,7 @@ public class wuya : MonoBehaviour
     /// </summary>
     public void xuetiao(float health2)
     {
-        slider_m.value = (float)health2 / (float)hpmax;
+        slider_m.value = health2 / hpmax;
     }
 
 

@@ -69,7 +69,6 @@ namespace UnityEngine
     {
         public static Camera main { get { return Host.FindComponent<Camera>(); } }
         public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-        public Ray ScreenPointToRay(Vector3 position) { return new Ray(position, Vector3.forward); }
     }
 
     public class Collider2D : Behaviour
