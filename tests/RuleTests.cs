@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// The rules the jobs rest on: what is refused, what does not match, and what runs out.
+// The rules that play rests on: what is refused, what does not match, and what runs out.
 public class RuleTests : Play
 {
     [Fact]
